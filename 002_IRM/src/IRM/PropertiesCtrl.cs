@@ -205,7 +205,7 @@ namespace IRM
                     if (cboFPCSource.Text.Length > 0)
                     {
                         i = Session.NavigationController.getFilePlanComponentIdByFullPath(cboFPCSource.Text, 
-                            (ShowFPCbyCode ? ((int)IRMConstants.FPCNameOptions.Code) : ((int)IRMConstants.FPCNameOptions.Name)));
+                            (ShowFPCbyCode ? ((int)IRMConstants.FPCNameOptions.BY_CODE) : ((int)IRMConstants.FPCNameOptions.BY_NAME)));
                     }
                 }
                 catch (Exception exception)
@@ -358,20 +358,20 @@ namespace IRM
                                 break; 
                             case ControlContext.Edit:   // Edit Mode
                                 // Permissions come back as a bit mask. The selector is editable
-                                // only when the Edit bit is set.
+                                // only when the UPDATE bit is set.
                                 j = IRMUtils.FPCPermissions(fields.FlPlnCmpntID, fields.FlPlnCmpntDefID, Session);
                                 cboFPCSource.Visible = true;
-                                cboFPCSource.Enabled = ((j & (long)IRMConstants.IRMPermissions.Edit) > 0);
+                                cboFPCSource.Enabled = ((j & (long)IRMConstants.FPCPermission.UPDATE) > 0);
                                 cboFPCSource.Text = ParentFPCFullName(fields.FlPlnCmpntID, 
-                                    (ShowFPCbyCode ? IRMConstants.FPCNameOptions.Code : IRMConstants.FPCNameOptions.Name));
+                                    (ShowFPCbyCode ? IRMConstants.FPCNameOptions.BY_CODE : IRMConstants.FPCNameOptions.BY_NAME));
                                 btnFPCSource.Visible = true;
-                                btnFPCSource.Enabled = ((j & (long)IRMConstants.IRMPermissions.Edit) > 0);
+                                btnFPCSource.Enabled = ((j & (long)IRMConstants.FPCPermission.UPDATE) > 0);
                                 break;  
                             default:                    // View Mode
                                 cboFPCSource.Visible = true;
                                 cboFPCSource.Enabled = false;
                                 cboFPCSource.Text = ParentFPCFullName(fields.FlPlnCmpntID, 
-                                    (ShowFPCbyCode ? IRMConstants.FPCNameOptions.Code : IRMConstants.FPCNameOptions.Name));
+                                    (ShowFPCbyCode ? IRMConstants.FPCNameOptions.BY_CODE : IRMConstants.FPCNameOptions.BY_NAME));
                                 btnFPCSource.Visible = false;
                                 btnFPCSource.Enabled = false;
                                 break;
@@ -634,7 +634,7 @@ namespace IRM
                 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     cboFPCSource.Text = Session.NavigationController.getFullPathById(frm.SelectedFPCID, frm.SelectedViewID, 
-                        (ShowFPCbyCode ? ((int)IRMConstants.FPCNameOptions.Code) : ((int)IRMConstants.FPCNameOptions.Name)));
+                        (ShowFPCbyCode ? ((int)IRMConstants.FPCNameOptions.BY_CODE) : ((int)IRMConstants.FPCNameOptions.BY_NAME)));
 
                 }
             }
@@ -731,17 +731,17 @@ namespace IRM
                         {
                             // delete the old values
                             string strValue = ((MVList)objValue).Value;
-                            XmlNodeList xmlNodes = node.SelectNodes("Field/v");
+                            XmlNodeList xmlNodes = node.SelectNodes("v");
                             int t = 0;
                             while (t < xmlNodes.Count)
-                                node.RemoveChild(xmlNodes.Item(t));
+                                node.RemoveChild(xmlNodes.Item(t++));
 
                             // add the new ones
                             string[] values = strValue.Split( ',');
                             foreach (string strVal in values)
                             {
                                 XmlElement v = xmldoc.CreateElement("", "v", "");
-                                v.InnerText = strVal;
+                                v.InnerText = strVal.Trim();
                                 node.AppendChild(v);
                             }
                         }
@@ -751,7 +751,7 @@ namespace IRM
                             // converted to UTC and written in sortable form with a trailing Z,
                             // giving yyyy-MM-ddTHH:mm:ssZ.
                             if (Convert.ToInt32(node.Attributes.GetNamedItem("FlPlnCmpntAttrDefDatTyp").Value) ==
-                                (int)IRMConstants.IRMDataTypes.dtDate)
+                                (int)IRMConstants.AttributeDataTypes.DATE)
                             {
                                 DateTime date = Convert.ToDateTime(objValue.ToString());
                                 node.InnerText = date.ToString("yyyy-MM-dd");
