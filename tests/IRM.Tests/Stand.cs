@@ -70,11 +70,13 @@ namespace IRM.Tests
 
         /// <summary>
         /// Runs action while each window it opens is handed to drive once; a message box is
-        /// closed and its text kept in Messages.
+        /// closed and its text kept in Messages. A failure while driving closes that window and is
+        /// thrown when action returns.
         /// </summary>
         public static T WithDialogs<T>(Func<T> action, Action<Form> drive)
         {
             Messages.Clear();
+            failure = null;
             HashSet<Form> seen = new HashSet<Form>();
             Timer timer = new Timer();
             timer.Interval = 100;
@@ -91,12 +93,46 @@ namespace IRM.Tests
                         form.BeginInvoke((MethodInvoker)form.Close);
                     }
                     else
-                        drive(form);
+                        Guard(form, delegate { drive(form); });
                 }
             };
             timer.Start();
-            try { return action(); }
+            T result;
+            try { result = action(); }
             finally { timer.Dispose(); }
+            if (failure != null)
+                throw failure;
+            return result;
+        }
+
+        static Exception failure;
+
+        static void Guard(Form form, MethodInvoker step)
+        {
+            try { step(); }
+            catch (Exception e)
+            {
+                failure = failure ?? e;
+                form.BeginInvoke((MethodInvoker)form.Close);
+            }
+        }
+
+        /// <summary>
+        /// Runs step on form once what the last click opened has closed again.
+        /// </summary>
+        public static void Later(Form form, MethodInvoker step)
+        {
+            List<Form> open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+            Timer timer = new Timer();
+            timer.Interval = 500;
+            timer.Tick += delegate
+            {
+                if (Application.OpenForms.Cast<Form>().Any(f => f.Visible && !open.Contains(f)))
+                    return;
+                timer.Dispose();
+                Guard(form, step);
+            };
+            timer.Start();
         }
 
         public static readonly List<string> Messages = new List<string>();

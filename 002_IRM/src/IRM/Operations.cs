@@ -61,6 +61,12 @@ namespace IRM
             try
             {
                 IRMSession session = new IRMSession();
+                // Logged in from the saved connection, so that the server session ends as well.
+                session.SlaveLogin = true;
+                if (session.ConnectionAvailable)
+                {
+                    session.ReLogin();
+                }
                 session.Logout();
             }
             catch (System.Exception e)

@@ -36,6 +36,7 @@ namespace IRM
         private IRMSession session = null;
         private Hashtable fpcDefNmTable = null;
         private Hashtable fpcDefPrimView = null;
+        private bool enabledChanging = false;
         private System.ComponentModel.Container components = null;
         
 		public PropertiesCtrl()
@@ -279,8 +280,25 @@ namespace IRM
         {
             // The grid is rebuilt before the base repaint, so the visible rows always reflect the
             // current xml.
-            FillPropertyGrid();
+            if (!enabledChanging)
+                FillPropertyGrid();
             base.Refresh();
+        }
+        /// <summary>
+        /// Mono refreshes a control whose Enabled state changes, as when a dialog opens over its
+        /// form; that repaints the grid but must not rebuild it and lose the edited values.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
         }
         /// <summary>
         /// Parse the list of fields and draw the PropertyGrid
