@@ -13,6 +13,11 @@ namespace IRM.Tests
     /// </summary>
     public class OperationsTests
     {
+        public OperationsTests()
+        {
+            Stand.Ready();
+        }
+
         IRMOperations operations = new Operations();
 
         [Fact]

@@ -38,6 +38,13 @@ namespace IRM.Tests
         }
 
         /// <summary>
+        /// Called by each test class first, so that the user is fresh before any setting is read.
+        /// </summary>
+        public static void Ready()
+        {
+        }
+
+        /// <summary>
         /// No saved connection, as for a user who never logged in.
         /// </summary>
         public static void Forget()
@@ -77,7 +84,7 @@ namespace IRM.Tests
         {
             Messages.Clear();
             failure = null;
-            HashSet<Form> seen = new HashSet<Form>();
+            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += delegate
