@@ -30,6 +30,8 @@ namespace IRM.Tests
                 TreeView tree = Stand.Find<TreeView>(form, "treeFilePlan");
                 PropertiesCtrl properties = Stand.Find<PropertiesCtrl>(form, "propFilePlan");
                 Assert.Equal(new[] { "Corporate", "Archive" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(8, tree.ImageList.Images.Count);
+                Assert.NotNull(Stand.Find<Button>(properties, "btnFPCSource").Image);
                 TreeNode corporate = tree.Nodes[0].Nodes[0];
                 tree.SelectedNode = corporate;
                 Assert.Equal("Corporate", properties.Properties["Name"]);
