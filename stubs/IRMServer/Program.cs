@@ -79,11 +79,8 @@ namespace IRMServer
             int status = 200;
             try
             {
-                object result;
-                lock (store)
-                {
-                    result = store.Call(service, serviceId == null ? null : serviceId.InnerText, call.LocalName, args);
-                }
+                // One thread serves every request, so the store needs no lock.
+                object result = store.Call(service, serviceId == null ? null : serviceId.InnerText, call.LocalName, args);
                 string value = "";
                 if (result is long)
                     value = "<" + call.LocalName + "Return xsi:type=\"xsd:long\">" + result + "</" + call.LocalName + "Return>";
