@@ -79,6 +79,10 @@ namespace IRM.Tests
                 rows.Cast<PropertyDescriptor>().Select(p => p.Name).OrderBy(n => n, StringComparer.Ordinal));
             Assert.Equal("Corporate", Stand.Find<ComboBox>(properties, "cboFPCSource").Text);
             Assert.True(Stand.Find<ComboBox>(properties, "cboFPCSource").Enabled);
+            // The Retention group header's category holds until its group end.
+            Assert.Equal(new[] { "Disposal Authority", "Life Cycle Code", "Next Review", "Vital Record", "Volumes" },
+                rows.Cast<PropertyDescriptor>().Where(p => p.Category == "Retention").Select(p => p.Name).OrderBy(n => n));
+            Assert.Equal("Uncategorized", rows["Status"].Category);
 
             // A combo box offers its list and takes typed text; a drop list only its list.
             PropertyDescriptor category = rows["Category"];
@@ -100,7 +104,7 @@ namespace IRM.Tests
             Assert.Equal("False", field("VitalRecord"));
             Assert.Equal("5", field("Volumes"));
             Assert.Equal("2028-03-01T12:00:00Z", field("ReviewDt"));
-            Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), field("FlPlnCmpntCrtDt"));
+            Assert.Equal("2026-01-05", field("FlPlnCmpntCrtDt"));
             Assert.EndsWith("<v>Budget</v><v>Tax</v>", field("Keywords"));
             Assert.Equal("2", field("DsplAthrtyID"));
 
@@ -151,11 +155,14 @@ namespace IRM.Tests
             list.ValueList = new Hashtable { { "Red", "Red" }, { "Blue", "Blue" } };
             list.ValuesFixed = false;
             list.SelectedItems = "Red, Blue, Teal";
+            // Loaded while not on screen, as in the grid's drop-down that was shown before.
             Form form = new Form();
+            form.Show();
+            form.Hide();
             form.Controls.Add(list);
+            Assert.Equal("Teal", Stand.Find<TextBox>(list, "txtOther").Text);
             form.Show();
             Assert.Equal("Other:", Stand.Find<Label>(list, "lblOther").Text);
-            Assert.Equal("Teal", Stand.Find<TextBox>(list, "txtOther").Text);
             Assert.Equal("Teal, Blue, Red", list.SelectedItems);
 
             MVListCtrl fixedList = new MVListCtrl();
@@ -174,14 +181,17 @@ namespace IRM.Tests
             list.ColumnList = new[] { "LfCclCdID", "LfCclCdNm", "DspTyp" };
             list.XML = "<List><Item LfCclCdID=\"1\" LfCclCdNm=\"Keep 7 years\" DspTyp=\"-2\" /><Item LfCclCdID=\"2\" LfCclCdNm=\"Archive\" DspTyp=\"-1\" /></List>";
             list.SelectedValue = "Keep 7 years";
-            list.Show();
-            ListView rows = Stand.Find<ListView>(list, "listView");
-            Assert.Equal(new[] { "Life Cycle Code", "Disposition" }, rows.Columns.Cast<ColumnHeader>().Select(c => c.Text));
-            Assert.Equal(new[] { "Archive|Accession", "Keep 7 years|Destroy" }, rows.Items.Cast<ListViewItem>().Select(i => i.Text + "|" + i.SubItems[1].Text));
-            Assert.Equal("Keep 7 years", rows.SelectedItems[0].Text);
-            rows.Items[0].Selected = true;
-            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rows, new object[] { EventArgs.Empty });
-            Assert.Equal(DialogResult.OK, list.DialogResult);
+            // Modally, as CoreFPCEditor opens it through the grid's editor service.
+            DialogResult result = Stand.WithDialogs(() => list.ShowDialog(), form =>
+            {
+                ListView rows = Stand.Find<ListView>(form, "listView");
+                Assert.Equal(new[] { "Life Cycle Code", "Disposition" }, rows.Columns.Cast<ColumnHeader>().Select(c => c.Text));
+                Assert.Equal(new[] { "Archive|Accession", "Keep 7 years|Destroy" }, rows.Items.Cast<ListViewItem>().Select(i => i.Text + "|" + i.SubItems[1].Text));
+                Assert.Equal("Keep 7 years", rows.SelectedItems[0].Text);
+                rows.Items[0].Selected = true;
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rows, new object[] { EventArgs.Empty });
+            });
+            Assert.Equal(DialogResult.OK, result);
             Assert.Equal("Archive", list.SelectedValue);
         }
     }

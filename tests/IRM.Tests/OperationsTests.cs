@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -74,6 +76,11 @@ namespace IRM.Tests
                     return;
                 }
                 Assert.IsType<frmFPCAdd>(form);
+                // The whole grid, its drop-down buttons included, lies inside the dialog.
+                Rectangle inside = form.RectangleToScreen(form.ClientRectangle);
+                Func<Control, IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().Where(d => d.Visible).SelectMany(d => new[] { d }.Concat(all(d)));
+                Assert.All(all(form), c => Assert.True(inside.Contains(c.RectangleToScreen(c.ClientRectangle)), c.Name + " " + c.Width));
                 // Without a name and a location the server refuses and the dialog stays.
                 Stand.Click(form, "btnOK");
                 Stand.Later(form, delegate
@@ -95,6 +102,8 @@ namespace IRM.Tests
             XmlDocument children = new XmlDocument();
             children.LoadXml(Stand.Saved().NavigationController.getTargetList(1, 100, 0, "", 0, 0));
             Assert.Equal("CON", children.SelectSingleNode("List/Item[@FlPlnCmpntID='" + id + "']/@FlPlnCmpntCode").Value);
+            // A new component is created today.
+            Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), new IRMFields(operations.GetComponent(id)).getFieldByFlPlnCmpntAttrDefColNm("FlPlnCmpntCrtDt").Value);
             Assert.Equal(0, Stand.WithDialogs(() => operations.CreateComponent(1), form => Stand.Click(form, "btnCancel")));
         }
 

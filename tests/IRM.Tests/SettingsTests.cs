@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace IRM.Tests
@@ -11,7 +12,11 @@ namespace IRM.Tests
             Stand.Ready();
         }
 
-        static readonly string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "IBM", "IBM DB2 Records Manager");
+        // Where Config put the settings file; the log lies beside it.
+        static string folder
+        {
+            get { return Path.GetDirectoryName(Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "IRMClient.config", SearchOption.AllDirectories).Single()); }
+        }
 
         [Fact]
         public void ConfigStartsFromTheShippedDefaultsAndKeepsNewKeys()
@@ -31,13 +36,12 @@ namespace IRM.Tests
         [Fact]
         public void EventLogWritesErrorsAlwaysAndMessagesByLevel()
         {
-            string log = Path.Combine(folder, "IRMClient.log");
             Event.Log(new InvalidOperationException("disk full"), false);
             Event.Log("quiet at level 0", Event.MsgType.Error);
             Config.SetValue("Event.Log.Level", "2");
             Event.Log("debug at level 2", Event.MsgType.Debug);
             Config.SetValue("Event.Log.Level", "0");
-            string text = File.ReadAllText(log);
+            string text = File.ReadAllText(Path.Combine(folder, "IRMClient.log"));
             Assert.Contains("[System.InvalidOperationException] disk full", text);
             Assert.DoesNotContain("quiet at level 0", text);
             Assert.Contains("debug at level 2", text);

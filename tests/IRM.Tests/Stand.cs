@@ -21,7 +21,6 @@ namespace IRM.Tests
         public static readonly string ServerNamePort;
         public static readonly string ContentFolder;
         public const string DataSource = "jdbc/IRMRecords";
-        const string ConnectionKey = @"Software\IBM\IBM DB2 Records Manager\Client Connection";
 
         static Stand()
         {
@@ -49,7 +48,7 @@ namespace IRM.Tests
         /// </summary>
         public static void Forget()
         {
-            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(ConnectionKey, false);
+            new IRMSession().Logout();
         }
 
         /// <summary>

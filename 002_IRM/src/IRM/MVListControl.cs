@@ -25,6 +25,7 @@ namespace IRM
 		private IWindowsFormsEditorService edSvc = null;
 		private string selectedItems = "";
 		private System.Collections.Hashtable valueList = null;
+		private bool valuesFixed = false;
 
 		/// <summary>
 		/// Required designer variable.
@@ -91,6 +92,7 @@ namespace IRM
 			{
 				// Setting true hides the Other box, so SelectedItems then holds only checked
 				// items.
+				valuesFixed = value;
 				this.txtOther.Visible = !value;
 				this.lblOther.Visible = !value;
 			}
@@ -195,7 +197,7 @@ namespace IRM
                 // values it is dropped.
                 selectedItems = selectedItems.Trim();
                 // If there are some items that haven't been selected, then we should have a text field that displays the text.
-                if (selectedItems.Length > 0 && this.txtOther.Visible)
+                if (selectedItems.Length > 0 && !valuesFixed)
                     this.txtOther.Text = selectedItems;
             }
             catch (Exception ex)

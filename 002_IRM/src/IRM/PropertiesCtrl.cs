@@ -37,6 +37,8 @@ namespace IRM
         private Hashtable fpcDefNmTable = null;
         private Hashtable fpcDefPrimView = null;
         private bool enabledChanging = false;
+        // The category of the fields being added; a group header sets it for the fields after it.
+        private string categoryName = "";
         private System.ComponentModel.Container components = null;
         
 		public PropertiesCtrl()
@@ -358,6 +360,8 @@ namespace IRM
 
                     // Add the fields to the PropertyGrid
 
+                    // Categorize the Fields for the formating of the PropertyGrid
+                    categoryName = Config.GetValue("PropertyGrid.Misc.Label","Uncategorized");
                     for (i = 0; i < fields.FieldsCount; i++)
                         AddPropertyToGrid(fields.getField(i));
 
@@ -436,9 +440,7 @@ namespace IRM
             if (!field.isVisible)               // no need to process this field
             {   return;
             }
-            string categoryName , description;
-            // Categorize the Fields for the formating of the PropertyGrid
-            categoryName = Config.GetValue("PropertyGrid.Misc.Label","Uncategorized");
+            string description;
             // The Config description may contain {0}, which is replaced with the component
             // definition name.
             description = String.Format(Config.GetValue("Desc." + field.FlPlnCmpntAttrDefColNm, ""), fields.FlPlnCmpntDefNm);
@@ -575,8 +577,8 @@ namespace IRM
                     spec.FlPlnCmpntAttrDefColNm = field.FlPlnCmpntAttrDefColNm;
                     bag.Properties.Add(spec);
                     bag[field.Caption] = field.ValueAsObject; 
-                    // The creation date always shows today's date, replacing the stored value.
-                    if (field.FlPlnCmpntAttrDefColNm == "FlPlnCmpntCrtDt")
+                    // A new component's creation date shows today's date.
+                    if (field.FlPlnCmpntAttrDefColNm == "FlPlnCmpntCrtDt" && context == ControlContext.Add)
                     {
                         bag[field.Caption] = DateTime.Now.ToShortDateString() ;
                     }

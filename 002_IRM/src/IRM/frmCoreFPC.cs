@@ -217,8 +217,9 @@ namespace IRM
 
 		private void frmCoreFPC_Resize(object sender, System.EventArgs e)
 		{
-      // resize list view column
-      listView.Columns[listView.Columns.Count - 1].Width = -2;
+      // resize list view column (Mono resizes the window before Load has added any)
+      if (listView.Columns.Count > 0)
+        listView.Columns[listView.Columns.Count - 1].Width = -2;
 		}
   }
 }

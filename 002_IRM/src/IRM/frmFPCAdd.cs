@@ -108,7 +108,6 @@ namespace IRM
       // 
       // frmFPCAdd
       // 
-      this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
       this.CancelButton = this.btnCancel;
       this.ClientSize = new System.Drawing.Size(328, 424);
       this.Controls.Add(this.propertiesCtrl);
@@ -120,7 +119,7 @@ namespace IRM
       this.Name = "frmFPCAdd";
       this.ShowInTaskbar = false;
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-      this.Text = "IBM DB2 Records Manager - Add";
+      this.Text = "Add";
       this.Load += new System.EventHandler(this.frmFPCAdd_Load);
       this.ResumeLayout(false);
     }

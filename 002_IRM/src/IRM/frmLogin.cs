@@ -222,7 +222,7 @@ namespace IRM
       this.Name = "frmLogin";
       this.ShowInTaskbar = false;
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-      this.Text = "IBM DB2 Records Manager - Login";
+      this.Text = "Login";
       this.Load += new System.EventHandler(this.frmLogin_Load);
       this.ResumeLayout(false);
     }
