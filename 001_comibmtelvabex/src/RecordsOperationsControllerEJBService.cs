@@ -30,11 +30,11 @@ namespace com.ibm.telvabex
         }
 
         /// <summary>
-        /// Direction Out means the header travels only in the request, so the service id is sent
+        /// Direction In means the header travels only in the request, so the service id is sent
         /// with every call and no header is read back from the response.
         /// </summary>
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public long addReservation(string strXML, int enumValidateUserForChargeOut)
         {
             // The method name string and the order of the argument array must match the service
@@ -46,7 +46,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public void updateReservation(long lReservationID, string strXML, int enumValidateUserForChargeOut)
         {
             this.Invoke("updateReservation", new object[] {
@@ -56,7 +56,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public void deleteReservation(long lReservationID, int enumValidateUserForChargeOut)
         {
             this.Invoke("deleteReservation", new object[] {
@@ -69,7 +69,7 @@ namespace com.ibm.telvabex
         /// still attached.
         /// </summary>
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public string getReservationList()
         {
             object[] results = this.Invoke("getReservationList", new object[0]);
@@ -77,7 +77,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public string getChargeOutFromReservation(long lReservationID)
         {
             object[] results = this.Invoke("getChargeOutFromReservation", new object[] {
@@ -90,7 +90,7 @@ namespace com.ibm.telvabex
         /// updateReservation, so keep it as written when calling or editing.
         /// </summary>
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public long convertReservationToChargeOut(long lReservationID, int enumValidateUserForChargeOut, string strXML)
         {
             object[] results = this.Invoke("convertReservationToChargeOut", new object[] {
@@ -101,7 +101,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public string getReservationListByUserID(long lUserID)
         {
             object[] results = this.Invoke("getReservationListByUserID", new object[] {
@@ -110,7 +110,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public string getReservationListByFilePlanComponentID(long filePlanComponentId)
         {
             object[] results = this.Invoke("getReservationListByFilePlanComponentID", new object[] {
@@ -119,7 +119,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public string getReservationByID(long lReservationID)
         {
             object[] results = this.Invoke("getReservationByID", new object[] {
@@ -128,7 +128,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public long getChargeOutIDForFilePlanComponentID(long lFilePlanComponentID)
         {
             object[] results = this.Invoke("getChargeOutIDForFilePlanComponentID", new object[] {
@@ -141,7 +141,7 @@ namespace com.ibm.telvabex
         /// The returned long is taken from results[0] as is.
         /// </summary>
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public long passOn(long lChargeOutID, long lUserID, string strPassOnDate, string strChargeOutDueDate, int enumValidateUserForChargeOut)
         {
             object[] results = this.Invoke("passOn", new object[] {
@@ -158,7 +158,7 @@ namespace com.ibm.telvabex
         /// returns nothing, so a failure shows up only as a thrown SOAP exception.
         /// </summary>
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public void passOnFilePlanComponentList(string strFPCXML, long lUserID, string strPassOnDate, string strChargeOutDueDate, int enumValidateUserForChargeOut)
         {
             this.Invoke("passOnFilePlanComponentList", new object[] {
@@ -173,7 +173,7 @@ namespace com.ibm.telvabex
         /// This is the list form of putAway and takes XML plus a date string. It returns nothing.
         /// </summary>
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public void putAwayFilePlanComponentList(string strFPCXML, string strPutAwayDate, int enumValidateUserForChargeOut)
         {
             this.Invoke("putAwayFilePlanComponentList", new object[] {
@@ -183,7 +183,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public long addChargeOut(string strXML, int enumValidateUserForChargeOut)
         {
             object[] results = this.Invoke("addChargeOut", new object[] {
@@ -193,7 +193,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public void putAway(long lChargeOutID, string strPutAwayDate, int enumValidateUserForChargeOut)
         {
             this.Invoke("putAway", new object[] {
@@ -203,7 +203,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public void updateChargeOut(long lChargeOutID, string strXML, int enumValidateUserForChargeOut)
         {
             this.Invoke("updateChargeOut", new object[] {
@@ -213,7 +213,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public void deleteChargeOut(long lChargeOutID, int enumValidateUserForChargeOut)
         {
             this.Invoke("deleteChargeOut", new object[] {
@@ -222,7 +222,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public string getChargeOutList()
         {
             object[] results = this.Invoke("getChargeOutList", new object[0]);
@@ -230,7 +230,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public string getChargeOutListByUserID(long lUserID)
         {
             object[] results = this.Invoke("getChargeOutListByUserID", new object[] {
@@ -239,7 +239,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public string getChargeOutByID(long lChargeOutID)
         {
             object[] results = this.Invoke("getChargeOutByID", new object[] {
@@ -252,7 +252,7 @@ namespace com.ibm.telvabex
         /// back as received.
         /// </summary>
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public long purgeChargeOutHistory(string strWhereClause)
         {
             object[] results = this.Invoke("purgeChargeOutHistory", new object[] {
@@ -261,7 +261,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public string getChargeOutHistoryList(long lFilePlanComponentID)
         {
             object[] results = this.Invoke("getChargeOutHistoryList", new object[] {
@@ -273,7 +273,7 @@ namespace com.ibm.telvabex
         /// History entries to delete are given as XML, not by id. The call returns nothing.
         /// </summary>
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public void deleteChargeOutHistoryList(string strXML)
         {
             this.Invoke("deleteChargeOutHistoryList", new object[] {

@@ -28,11 +28,11 @@ namespace com.ibm.telvabex
         }
 
         /// <summary>
-        /// Direction Out sends the header only in the request and never reads it back from the
+        /// Direction In sends the header only in the request and never reads it back from the
         /// response.
         /// </summary>
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public void setAttributePermissions(long definitionId, string listXML)
         {
             this.Invoke("setAttributePermissions", new object[] {
@@ -41,7 +41,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public string getEffectiveAttributePermissions(long definitionId)
         {
             object[] results = this.Invoke("getEffectiveAttributePermissions", new object[] {
@@ -54,7 +54,7 @@ namespace com.ibm.telvabex
         /// proxy does no range checks on them.
         /// </summary>
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public string getAttributePermissions(long attributeDefId, string filter, int blockStart, int blockSize)
         {
             object[] results = this.Invoke("getAttributePermissions", new object[] {
@@ -66,7 +66,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public void deleteAttributePermissions(long definitionId, string listXML)
         {
             this.Invoke("deleteAttributePermissions", new object[] {
@@ -75,7 +75,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public string getEffectiveUserSecurityDescriptors()
         {
             object[] results = this.Invoke("getEffectiveUserSecurityDescriptors", new object[0]);
@@ -83,7 +83,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public string getMissingSecurityDescriptors(long userId, long fpcId)
         {
             object[] results = this.Invoke("getMissingSecurityDescriptors", new object[] {
@@ -97,7 +97,7 @@ namespace com.ibm.telvabex
         /// boolean, this throws instead of returning false.
         /// </summary>
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public bool hasSufficientSecurityDescriptors(long userId, long fpcId)
         {
             object[] results = this.Invoke("hasSufficientSecurityDescriptors", new object[] {
@@ -111,7 +111,7 @@ namespace com.ibm.telvabex
         /// through unchecked.
         /// </summary>
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public string getEffectiveUserClassificationGuideEntries(long guideId, int blockStart, int blockSize)
         {
             object[] results = this.Invoke("getEffectiveUserClassificationGuideEntries", new object[] {
@@ -122,7 +122,7 @@ namespace com.ibm.telvabex
         }
 
         [SoapRpcMethod("", RequestNamespace = "http://ibm.com", ResponseNamespace = "http://ibm.com")]
-        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.Out)]
+        [SoapHeader("irmHeader", Direction = SoapHeaderDirection.In)]
         public string getExtendedPermissionList(long filePlanComponentID, string filter, int blockStart, int blockSize)
         {
             object[] results = this.Invoke("getExtendedPermissionList", new object[] {

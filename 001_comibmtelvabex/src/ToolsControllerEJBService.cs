@@ -119,12 +119,13 @@ namespace com.ibm.telvabex {
         
         /// <summary>
         /// This overload shares the wire operation name "getAuditActionList" with the parameterless
-        /// version. The only difference is whether an xml argument is sent.
+        /// version under its own message name. The only difference is whether an xml argument is sent.
         /// </summary>
+        [System.Web.Services.WebMethodAttribute(MessageName="getAuditActionList1")]
         [System.Web.Services.Protocols.SoapHeaderAttribute("irmHeader", Direction=System.Web.Services.Protocols.SoapHeaderDirection.In)]
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://ibm.com", ResponseNamespace="http://ibm.com")]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://ibm.com", ResponseNamespace="http://ibm.com", RequestElementName="getAuditActionList", ResponseElementName="getAuditActionListResponse")]
         public string getAuditActionList(string xml) {
-            object[] results = this.Invoke("getAuditActionList", new object[] {
+            object[] results = this.Invoke("getAuditActionList1", new object[] {
                         xml});
             return ((string)(results[0]));
         }

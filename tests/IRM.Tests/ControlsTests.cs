@@ -46,7 +46,9 @@ namespace IRM.Tests
                 tree.SelectedNode = corporate.Nodes[1];
                 Assert.Equal("Invoices", properties.Properties["* Name"]);
                 tree.ContextMenu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "Synchronize Properties").PerformClick();
+                Stand.Find<IRMTabCtrl>(form, "irmTab").Context(IRMTabCtrl.ControlContext.View);
                 tree.SelectedNode = finance.Nodes[0];
+                Assert.All(TypeDescriptor.GetProperties(properties.Properties).Cast<PropertyDescriptor>(), p => Assert.True(p.IsReadOnly, p.Name));
                 Stand.Click(form, "btnOK");
             });
             Assert.Equal(DialogResult.OK, result);
@@ -154,16 +156,20 @@ namespace IRM.Tests
             MVListCtrl list = new MVListCtrl();
             list.ValueList = new Hashtable { { "Red", "Red" }, { "Blue", "Blue" } };
             list.ValuesFixed = false;
-            list.SelectedItems = "Red, Blue, Teal";
+            list.SelectedItems = "Blue, Teal, Redwood";
             // Loaded while not on screen, as in the grid's drop-down that was shown before.
             Form form = new Form();
             form.Show();
             form.Hide();
             form.Controls.Add(list);
-            Assert.Equal("Teal", Stand.Find<TextBox>(list, "txtOther").Text);
+            Assert.Equal("Teal, Redwood", Stand.Find<TextBox>(list, "txtOther").Text);
+            // Read while hidden, as once the drop-down has closed.
+            Assert.Equal("Teal, Redwood, Blue", list.SelectedItems);
             form.Show();
             Assert.Equal("Other:", Stand.Find<Label>(list, "lblOther").Text);
-            Assert.Equal("Teal, Blue, Red", list.SelectedItems);
+            // The editor hands the same control the next value.
+            list.SelectedItems = "Red";
+            Assert.Equal("Red", list.SelectedItems);
 
             MVListCtrl fixedList = new MVListCtrl();
             fixedList.ValueList = new Hashtable { { "Red", "Red" } };

@@ -40,6 +40,9 @@ namespace IRM.Tests
             Assert.Equal("GDA-34", Field("<Field FlPlnCmpntAttrDefColNm='DsplAthrtyID'><List><Item DsplAthrtyID='1' DsplAthrtyCd='GDA-21' /><Item DsplAthrtyID='2' DsplAthrtyCd='GDA-34' Selected='1' /></List></Field>").Value);
             Assert.Equal("", Field("<Field FlPlnCmpntAttrDefColNm='Status' ControlType='9'><List><Item PckLstEntVal='Active' /></List></Field>").Value);
             Assert.Equal("<b>x</b>", Field("<Field FlPlnCmpntAttrDefColNm='Summary' AttrCntrlMsk='128'><b>x</b></Field>").Value);
+            IRMField keywords = Field("<Field FlPlnCmpntAttrDefColNm='Keywords' MultiValuedFlg='1'><v>Tax</v></Field>");
+            keywords.Value = "<v>Tax</v><v>Audit</v>";
+            Assert.Equal("Tax, Audit", keywords.Value);
             Assert.Equal("* Name", Field("<Field FlPlnCmpntAttrDefColNm='FlPlnCmpntNm' Caption='Name' Mandatory='1' />").Caption);
             Assert.Equal("Code", Field("<Field FlPlnCmpntAttrDefColNm='FlPlnCmpntCode' Caption='Code' Mandatory='1' ReadOnly='1' />").Caption);
         }

@@ -23,8 +23,9 @@ namespace IRM.Tests
             IRMSession replayed = Stand.Saved();
             Assert.True(replayed.IsHostLogin);
             Assert.Equal("scan", replayed.HostUserName);
-            // The server answers for the host's user.
+            // The server answers for the host's user, who has no rights listed for folders.
             Assert.Equal(9, IRMUtils.FPCPermissions(102, 2, replayed));
+            Assert.Equal(0, IRMUtils.FPCPermissions(100, 1, replayed));
         }
 
         [Fact]
@@ -37,6 +38,10 @@ namespace IRM.Tests
             Assert.True(session.Expired(e.Message));
             Assert.True(session.ReLogin());
             Assert.Contains(">Finance<", session.FilePlanComponentController.getFilePlanComponentById(100));
+            // Every controller sends its service id, so the stand-in refuses these only as not served.
+            foreach (Action call in new Action[] { () => session.RecordsOperationsController.addReservation("<Reservation />", 0),
+                () => session.SecurityController.getEffectiveAttributePermissions(1), () => session.ToolsController.getAuditActionList("<List />") })
+                Assert.False(session.Expired(Assert.ThrowsAny<SoapException>(call).Message));
         }
     }
 }

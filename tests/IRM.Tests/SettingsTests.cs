@@ -23,6 +23,7 @@ namespace IRM.Tests
         {
             Assert.Equal("Disposal Authority", Config.GetValue("Label.DsplAthrtyCd", ""));
             Assert.Equal("fallback", Config.GetValue("No.Such.Key", "fallback"));
+            Assert.Equal("", Config.GetDecryptedValue("No.Such.Key"));
             Config.SetValue("Test.New.Key", "kept");
             Config.SetEncryptedValue("Test.Secret", "s3cret");
             Config.Reset();

@@ -51,6 +51,7 @@ namespace IRM
 				StreamReader default_file = new StreamReader( Assembly.GetExecutingAssembly().GetManifestResourceStream("IRM.Config.xml"));
 				XmlDocument config_doc = new XmlDocument();
 				config_doc.LoadXml( default_file.ReadToEnd());
+				default_file.Close();
 				config_doc.Save( filename);
 			}
 
@@ -127,7 +128,8 @@ namespace IRM
 
 		public static string GetDecryptedValue( string Key)
 		{
-			return ( Decrypt( GetValue( Key, "")));
+			string value = GetValue( Key, "");
+			return ( value.Length > 0 ? Decrypt( value) : "");
 		}
 
 		public static void SetEncryptedValue( string Key, string Value)

@@ -342,17 +342,17 @@ namespace IRM
 			}
 			set {
 
-				// Each branch only sets InnerXml, and the final InnerText assignment always runs
-				// afterwards, so the stored body always ends up as plain text.
+				// Virtual and multi-valued fields take the value as markup; the others as plain text.
 				if (IRMAttrCntrlMsk.isVirtual(this.AttrCntrlMsk) )
 				{
 					m_field.InnerXml = value;
 				}
-				if (MultiValuedFlg)
+				else if (MultiValuedFlg)
 				{
 					m_field.InnerXml = value;
 				}
-				m_field.InnerText = value;
+				else
+					m_field.InnerText = value;
 				
 			}
 		}
@@ -393,7 +393,7 @@ namespace IRM
 			get
 			{
 				// A parse failure or an item without PckLstEntVal returns whatever was added
-				// before it; a repeated PckLstEntVal makes Add throw and ends the list there.
+				// before it; a repeated PckLstEntVal is kept once.
 				Hashtable retVal = null;
 				try
 				{
@@ -409,7 +409,7 @@ namespace IRM
 						// Key and display value both come from PckLstEntVal.
 						name = node.Attributes.GetNamedItem("PckLstEntVal").Value;
 						val = node.Attributes.GetNamedItem("PckLstEntVal").Value;
-						retVal.Add(name, val);
+						retVal[name] = val;
 					}
 				}
 				catch(Exception)

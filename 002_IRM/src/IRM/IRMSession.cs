@@ -112,14 +112,15 @@ namespace IRM
 
                 if (dataSources == null)
 				{
-					dataSources = new System.Collections.Hashtable();	
+					System.Collections.Hashtable list = new System.Collections.Hashtable();	
 					System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
 					xmlDoc.LoadXml(LoginManager.getDataSourceList());									
 					System.Xml.XmlNodeList itemNodeList = xmlDoc.GetElementsByTagName("Item");
 					for (int i=0;i<itemNodeList.Count;i++)
 					{
-						dataSources.Add(itemNodeList.Item(i).Attributes.GetNamedItem("Name").Value, itemNodeList.Item(i).Attributes.GetNamedItem("JNDIName").Value);
+						list.Add(itemNodeList.Item(i).Attributes.GetNamedItem("Name").Value, itemNodeList.Item(i).Attributes.GetNamedItem("JNDIName").Value);
 					}
+					dataSources = list;
 				}
 				return dataSources;
 			}
@@ -187,7 +188,9 @@ namespace IRM
 			{								
 				Microsoft.Win32.RegistryKey currentUserKey = Microsoft.Win32.Registry.CurrentUser;				
 				Microsoft.Win32.RegistryKey ourTopLevelKey = currentUserKey.CreateSubKey(companyKey);
+				ourTopLevelKey.Close();
 				ourTopLevelKey = currentUserKey.CreateSubKey(productKey);
+				ourTopLevelKey.Close();
 				ourTopLevelKey = currentUserKey.CreateSubKey(configurationKey);
                 ourTopLevelKey.SetValue("serverNamePort", Config.Encrypt(connectInfo.serverNamePort));
                 ourTopLevelKey.SetValue("dataSource", Config.Encrypt(connectInfo.dataSource));                

@@ -86,7 +86,7 @@ namespace IRM
 			this.context = context;
 
 			// Pass the context to the File Plan Properties control
-			propFilePlan.Context = context == ControlContext.Add ? PropertiesCtrl.ControlContext.Add : PropertiesCtrl.ControlContext.Edit;
+			propFilePlan.Context = (PropertiesCtrl.ControlContext) context;
 		}
 
 		public ControlContext Context()
@@ -126,8 +126,8 @@ namespace IRM
 		{
 			get
 			{
-				// Returns 0 when the tree is hidden or nothing is selected.
-				if (treeFilePlan.Visible && treeFilePlan.SelectedNode != null)
+				// Returns 0 when the tree is hidden, nothing is selected or a placeholder is selected.
+				if (treeFilePlan.Visible && treeFilePlan.SelectedNode != null && treeFilePlan.SelectedNode.Tag != null)
 				{
 					FPCItem fpc = (FPCItem) treeFilePlan.SelectedNode.Tag;
                     return fpc.FlPlnCmpntID;
@@ -146,7 +146,7 @@ namespace IRM
 		{
 			get
 			{
-				if (treeFilePlan.Visible && treeFilePlan.SelectedNode != null)
+				if (treeFilePlan.Visible && treeFilePlan.SelectedNode != null && treeFilePlan.SelectedNode.Tag != null)
 				{
 					FPCItem fpc = (FPCItem) treeFilePlan.SelectedNode.Tag;
                     return fpc.FlPlnViewID;
@@ -603,7 +603,7 @@ namespace IRM
                 Cursor.Current = Cursors.WaitCursor;
                 TreeNode fpcNode = treeFilePlan.SelectedNode;
 
-                if (fpcNode != null)
+                if (fpcNode != null && fpcNode.Tag != null)
                 {
                     FPCItem fpc = (FPCItem)treeFilePlan.SelectedNode.Tag;
                     // The root definition ID clears the panel. A positive definition ID means a
@@ -665,9 +665,10 @@ namespace IRM
 			doc.LoadXml(session.FilePlanComponentController.getEffectiveUserPermissionsList(FlPlnCmpntID));
 
 			// Returns the action mask of the entry matching this definition ID from the user's
-			// effective permissions, parsed as a 64-bit value.
+			// effective permissions, parsed as a 64-bit value; with no such entry, no rights (0).
 			XmlNode item = doc.SelectSingleNode("List/Item[@FlPlnCmpntDefID='" + FlPlnCmpntDefID + "']");
-			returnValue = System.Convert.ToInt64(item.Attributes.GetNamedItem("FlPlnCmpntActnMsk").Value);
+			if (item != null)
+				returnValue = System.Convert.ToInt64(item.Attributes.GetNamedItem("FlPlnCmpntActnMsk").Value);
 
 			return returnValue;
 		}

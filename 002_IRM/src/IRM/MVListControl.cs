@@ -70,7 +70,7 @@ namespace IRM
 				// The Other text comes first, then the checked items in list order (the list is
 				// sorted), joined by ", ". Example: Other "Teal" with Blue and Red checked gives
 				// "Teal, Blue, Red".
-				string other = this.txtOther.Visible?this.txtOther.Text:"";
+				string other = !valuesFixed?this.txtOther.Text:"";
 				foreach(object j in this.chkList.CheckedItems)
 				{
 					if (other.Length > 0)
@@ -81,9 +81,11 @@ namespace IRM
 			}
 			set
 			{
-				// The setter only stores the text. Load splits it into checks and Other text, and
-				// the getter rebuilds the value from the controls, never from this field.
+				// The setter stores the text. Load splits it into checks and Other text, again here
+				// once the control was loaded, and the getter rebuilds the value from the controls.
 				selectedItems = value;
+				if (this.Created)
+					MVListCtrl_Load(this, EventArgs.Empty);
 			}
 		}
         public bool ValuesFixed
@@ -170,27 +172,30 @@ namespace IRM
 			try
 			{
 				this.chkList.Items.Clear();
+				this.txtOther.Text = "";
                 if (valueList != null)
                 {
+                    ArrayList entries = new ArrayList();
+                    foreach (string entry in selectedItems.Split(','))
+                        if (entry.Trim().Length > 0)
+                            entries.Add(entry.Trim());
                     IDictionaryEnumerator enumList = valueList.GetEnumerator();
                     while (enumList.MoveNext())
                     {
                         string selectedItem = System.Convert.ToString(enumList.Key);
 
                         int idx = this.chkList.Items.Add(selectedItem);
-                        // Each matched name is cut out of the incoming text, and whatever survives
-                        // counts as free text. Example: "Red, Blue, Teal" with list keys Red and
-                        // Blue leaves ", , Teal", and the comma loop reduces that to "Teal".
-                        // Matching is by substring.
-                        if (selectedItems.IndexOf(selectedItem) >= 0)
+                        // Each matched entry is taken out of the incoming text, and whatever entries
+                        // survive count as free text. Example: "Red, Blue, Teal, Navy" with list
+                        // keys Red and Blue leaves "Teal, Navy". Matching is by whole entry.
+                        if (entries.Contains(selectedItem))
                         {
                             this.chkList.SetItemChecked(idx, true);
-                            selectedItems = selectedItems.Remove(selectedItems.IndexOf(selectedItem), selectedItem.Length);
+                            entries.Remove(selectedItem);
                         }
                     }
                     // Now get rid of any extra commas
-                    while (selectedItems.IndexOf(", ") >= 0)
-                        selectedItems = selectedItems.Remove(selectedItems.IndexOf(", "), 2);
+                    selectedItems = String.Join(", ", (string[])entries.ToArray(typeof(string)));
 
                 }
                 // Leftover text goes into the Other box only when free text is allowed. With fixed

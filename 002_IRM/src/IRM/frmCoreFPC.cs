@@ -115,7 +115,7 @@ namespace IRM
 
     private void frmCoreFPC_Load(object sender, System.EventArgs e)
     {
-      // Any failure here is swallowed, so bad XML or a bad column list leaves the dialog open
+      // A failure here is shown, and bad XML or a bad column list leaves the dialog open
       // without its stored size.
       try
       {
@@ -125,8 +125,9 @@ namespace IRM
         this.Size = new Size(Convert.ToInt32(Config.GetValue("Dimension.frmCoreFPC.Width", "350")), Convert.ToInt32(Config.GetValue("Dimension.frmCoreFPC.Height", "300")));
 
       }
-      catch (Exception)
+      catch (Exception ex)
       {
+        Event.Log(ex, true);
       }
     }
 
