@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using com.ibm.telvabex;
 using IRM;
 
 namespace IRMExample
@@ -61,7 +62,7 @@ namespace IRMExample
                         properties.Dock = DockStyle.Fill;
                         properties.Session = session;
                         properties.Context = args[2] == "edit" ? PropertiesCtrl.ControlContext.Edit : PropertiesCtrl.ControlContext.View;
-                        properties.XML = session.TemplateController.getFilePlanComponent(id, 0, 3);
+                        properties.XML = session.TemplateController.getFilePlanComponent(id, 0, (int) IRMConstants.TemplateOptions.EXPAND_LISTS_AND_PROFILE_FIELDS);
                         properties.Refresh();
                         Form form = new Form();
                         form.Text = "Properties";

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
+using com.ibm.telvabex;
 using Xunit;
 
 namespace IRM.Tests
@@ -65,7 +66,7 @@ namespace IRM.Tests
             form.Show();
             properties.Session = session;
             properties.Context = context;
-            properties.XML = session.TemplateController.getFilePlanComponent(id, 0, 3);
+            properties.XML = session.TemplateController.getFilePlanComponent(id, 0, (int) IRMConstants.TemplateOptions.EXPAND_LISTS_AND_PROFILE_FIELDS);
             properties.Refresh();
             return properties;
         }

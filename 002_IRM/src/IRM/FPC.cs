@@ -8,6 +8,7 @@ using System.Windows.Forms.Design;
 using System.Xml;
 using System.Globalization;
 using System.Reflection;
+using com.ibm.telvabex;
 
 namespace IRM
 {
@@ -54,7 +55,7 @@ namespace IRM
 			strFlPlnCmpntNm = "";
 			strFlPlnCmpntCode = "";
 			strFlPlnCmpntTtl = "";
-			nFlPlnCmpntDefID = -13;
+			nFlPlnCmpntDefID = (int) IRMConstants.ComponentDefinitionTypes.FILE_PLAN_VIEW;
 			strFlPlnCmpntDefNm = "FilePlanView";
 			nFlPlnCmpntDefTyp = 0;
 			nFlPlnViewID = FlPlnViewID;

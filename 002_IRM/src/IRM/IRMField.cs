@@ -34,8 +34,8 @@ namespace IRM
         {
             get 
             { 
-                // Missing or empty ControlType attribute falls back to control type 1.
-                string sDefault = Convert.ToString(1);
+                // Missing or empty ControlType attribute falls back to SINGLELINE.
+                string sDefault = Convert.ToString((int) IRMConstants.ProfileControlType.SINGLELINE);
                 return (IRMConstants.ProfileControlType) Convert.ToInt32(getVal("ControlType", sDefault));
             }
         } 

@@ -577,7 +577,7 @@ namespace IRM
 				if (items.Count>0)
 				{
 					// Returns the full path of the passed FPC ID
-                    returnValue = session.NavigationController.getFullPathById(System.Convert.ToInt32(items.Item(0).Attributes.GetNamedItem("FlPlnCmpntID").Value), fpc.FlPlnViewID, 1);
+                    returnValue = session.NavigationController.getFullPathById(System.Convert.ToInt32(items.Item(0).Attributes.GetNamedItem("FlPlnCmpntID").Value), fpc.FlPlnViewID, (int) IRMConstants.FPCNameOptions.BY_NAME);
 				}
 			}
 			catch (System.Exception)
@@ -616,11 +616,11 @@ namespace IRM
                     }
                     else if (fpc.FlPlnCmpntDefID > 0)
                     {
-                        propFilePlan.XML = session.TemplateController.getFilePlanComponent(fpc.FlPlnCmpntID, 0, 3);
+                        propFilePlan.XML = session.TemplateController.getFilePlanComponent(fpc.FlPlnCmpntID, 0, (int) IRMConstants.TemplateOptions.EXPAND_LISTS_AND_PROFILE_FIELDS);
                     }
                     else
                     {
-                        propFilePlan.XML = session.TemplateController.getSystemComponent(fpc.FlPlnCmpntDefID, fpc.FlPlnViewID, 0, 3);
+                        propFilePlan.XML = session.TemplateController.getSystemComponent(fpc.FlPlnCmpntDefID, fpc.FlPlnViewID, 0, (int) IRMConstants.TemplateOptions.EXPAND_LISTS_AND_PROFILE_FIELDS);
                     }
                     propFilePlan.Refresh();
                 }
