@@ -225,7 +225,7 @@ namespace IRM
 
 			if ( destType == typeof( string))
 			{
-				return ((CoreFPC) value).Value.ToString();
+				return ((CoreFPC) value).Value;
 			}
 
 			return base.ConvertTo( context, culture, value, destType);

@@ -300,11 +300,6 @@ namespace IRM
 					|| this.FlPlnCmpntAttrDefColNm == "LfCclCdID"
 					|| this.FlPlnCmpntAttrDefColNm == "LfCclPhsID")
 				{
-
-					string xml = m_field.OuterXml;
-
-					XmlDocument doc = new XmlDocument();
-					doc.LoadXml(xml);
 					// Selection is taken from the first List/Item with Selected='1'; with none
 					// selected the value is empty.
 					XmlNode itemWithSelectedTrue = m_field.SelectSingleNode("List/Item[@Selected='1']");
@@ -321,10 +316,8 @@ namespace IRM
 				{
 					string v = "";
 
-					string xml = m_field.OuterXml;
-
 					XmlDocument doc = new XmlDocument();
-					doc.LoadXml(xml);
+					doc.LoadXml(m_field.OuterXml);
 					// Joins each v child as "a, b, c"; no v children give an empty string.
 					XmlNodeList nodes = doc.SelectNodes("Field/v");
 					for (int i=0; i<nodes.Count; )

@@ -49,7 +49,7 @@ namespace IRM
                 
 				// Only a non-empty FlPlnCmpntID value is parsed; a non-numeric value throws out of
 				// the constructor.
-				if (field.FlPlnCmpntAttrDefColNm == "FlPlnCmpntID" && field.Value.ToString().Length > 0)
+				if (field.FlPlnCmpntAttrDefColNm == "FlPlnCmpntID" && field.Value.Length > 0)
 				{
 					m_FlPlnCmpntID = Convert.ToInt64(field.Value);
 				}
@@ -230,8 +230,7 @@ namespace IRM
 				}
 			}
 
-			string s = root.OuterXml;
-			return s;
+			return root.OuterXml;
 		}
 
 		public string MaxCaption

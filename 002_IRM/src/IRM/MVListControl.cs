@@ -326,7 +326,7 @@ namespace IRM
 			}
 			else if (destType == typeof(string))
 			{
-				return ((MVList) value).Value.ToString();
+				return ((MVList) value).Value;
 			}
 			return base.ConvertTo(context, culture, value, destType);
 		}
