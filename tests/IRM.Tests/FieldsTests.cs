@@ -5,7 +5,7 @@ using Xunit;
 namespace IRM.Tests
 {
     /// <summary>
-    /// The Fields documents that every job reads and writes.
+    /// The Fields documents that the library reads and writes.
     /// </summary>
     public class FieldsTests
     {

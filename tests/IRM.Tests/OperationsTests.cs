@@ -11,7 +11,7 @@ using Xunit;
 namespace IRM.Tests
 {
     /// <summary>
-    /// The jobs a host starts through IRMOperations.
+    /// What a host starts through IRMOperations.
     /// </summary>
     public class OperationsTests
     {

@@ -182,16 +182,16 @@ namespace IRM
                     IDictionaryEnumerator enumList = valueList.GetEnumerator();
                     while (enumList.MoveNext())
                     {
-                        string selectedItem = System.Convert.ToString(enumList.Key);
+                        string listItem = System.Convert.ToString(enumList.Key);
 
-                        int idx = this.chkList.Items.Add(selectedItem);
+                        int idx = this.chkList.Items.Add(listItem);
                         // Each matched entry is taken out of the incoming text, and whatever entries
                         // survive count as free text. Example: "Red, Blue, Teal, Navy" with list
                         // keys Red and Blue leaves "Teal, Navy". Matching is by whole entry.
-                        if (entries.Contains(selectedItem))
+                        if (entries.Contains(listItem))
                         {
                             this.chkList.SetItemChecked(idx, true);
-                            entries.Remove(selectedItem);
+                            entries.Remove(listItem);
                         }
                     }
                     // Now get rid of any extra commas

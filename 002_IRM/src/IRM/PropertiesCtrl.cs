@@ -318,7 +318,7 @@ namespace IRM
                 // discarded.
                 fields = new IRMFields(xml);
                 int i;
-                long j;
+                long permissions;
 
                 // With no fields the location selector is hidden, and the grid still gets the
                 // empty bag at the end.
@@ -381,13 +381,13 @@ namespace IRM
                             case ControlContext.Edit:   // Edit Mode
                                 // Permissions come back as a bit mask. The selector is editable
                                 // only when the UPDATE bit is set.
-                                j = IRMUtils.FPCPermissions(fields.FlPlnCmpntID, fields.FlPlnCmpntDefID, Session);
+                                permissions = IRMUtils.FPCPermissions(fields.FlPlnCmpntID, fields.FlPlnCmpntDefID, Session);
                                 cboFPCSource.Visible = true;
-                                cboFPCSource.Enabled = ((j & (long)IRMConstants.FPCPermission.UPDATE) > 0);
+                                cboFPCSource.Enabled = ((permissions & (long)IRMConstants.FPCPermission.UPDATE) > 0);
                                 cboFPCSource.Text = ParentFPCFullName(fields.FlPlnCmpntID, 
                                     (ShowFPCbyCode ? IRMConstants.FPCNameOptions.BY_CODE : IRMConstants.FPCNameOptions.BY_NAME));
                                 btnFPCSource.Visible = true;
-                                btnFPCSource.Enabled = ((j & (long)IRMConstants.FPCPermission.UPDATE) > 0);
+                                btnFPCSource.Enabled = ((permissions & (long)IRMConstants.FPCPermission.UPDATE) > 0);
                                 break;  
                             default:                    // View Mode
                                 cboFPCSource.Visible = true;
@@ -721,19 +721,19 @@ namespace IRM
                         // contains "ID" becomes the node text.
                         if (objValue.GetType() == typeof(CoreFPC))
                         {
-                            string strPropertyName = ((CoreFPC)objValue).Value;
+                            string strSelectedValue = ((CoreFPC)objValue).Value;
                             bool bFound = false;
-                            foreach (XmlNode xmlNodeCollection in node.ChildNodes.Item(0))
+                            foreach (XmlNode item in node.ChildNodes.Item(0))
                             {
-                                for (int x = 0; x < xmlNodeCollection.Attributes.Count; x ++)
+                                for (int x = 0; x < item.Attributes.Count; x ++)
                                 {
-                                    if (xmlNodeCollection.Attributes.Item(x).Value == strPropertyName)
+                                    if (item.Attributes.Item(x).Value == strSelectedValue)
                                     {
-                                        for (int y = 0; y < xmlNodeCollection.Attributes.Count; y++)
+                                        for (int y = 0; y < item.Attributes.Count; y++)
                                         {
-                                            if (xmlNodeCollection.Attributes.Item(y).Name.IndexOf("ID") >= 0)
+                                            if (item.Attributes.Item(y).Name.IndexOf("ID") >= 0)
                                             {
-                                                node.InnerText = xmlNodeCollection.Attributes.Item(y).Value;
+                                                node.InnerText = item.Attributes.Item(y).Value;
                                                 bFound = true;
                                             }
                                             if (bFound)
